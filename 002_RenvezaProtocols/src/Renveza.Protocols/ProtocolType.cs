@@ -1,0 +1,7 @@
+namespace Renveza.Protocols
+{
+    public enum ProtocolType
+    {
+        RenvezaCommand,
+    }
+}
