@@ -479,7 +479,7 @@ namespace Renveza.Products
                 try
                 {
                     Protocol.ErrorCode error = protocol.SendCommandString(command, out response);
-                    return (error == Protocol.ErrorCode.Success) ? true : false;
+                    return (error == Protocol.ErrorCode.Passed) ? true : false;
                 }
                 catch { }
             }
@@ -495,7 +495,7 @@ namespace Renveza.Products
                 try
                 {
                     Protocol.ErrorCode error = fwuProtocol.SendCommandBytes(command, out response);
-                    return (error == Protocol.ErrorCode.Success) ? true : false;
+                    return (error == Protocol.ErrorCode.Passed) ? true : false;
                 }
                 catch { }
             }

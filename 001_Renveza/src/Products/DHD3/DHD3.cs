@@ -345,7 +345,7 @@ namespace Renveza.Products
 				try
 				{
 					return protocol.SendCommandString(command, out response)
-						== RenvezaCommandProtocol.ErrorCode.Success;
+						== RenvezaCommandProtocol.ErrorCode.Passed;
 				}
 				catch
 				{
