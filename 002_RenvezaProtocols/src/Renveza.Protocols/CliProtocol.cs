@@ -97,17 +97,9 @@ namespace Renveza.Protocols
 
         public override ErrorCode SendCommandString(string command)
         {
-            ErrorCode errorCode = SendCommandToStream(command, ReadTimeoutInMs);
-
-            if (errorCode == ErrorCode.Passed)
-            {
-                CLICommand cliCommand = new CLICommand(command, ReadTimeoutInMs);
-                ThreadPool.QueueUserWorkItem(new WaitCallback(WaitForResponseWorkerThread), cliCommand);
-            }
-            else
-            {
-                mutex.ReleaseMutex();
-            }
+            // The mutex belongs to the thread that takes it, so the worker thread sends the command too
+            CLICommand cliCommand = new CLICommand(command, ReadTimeoutInMs);
+            ThreadPool.QueueUserWorkItem(new WaitCallback(WaitForResponseWorkerThread), cliCommand);
             
             return ErrorCode.Passed;
         }
@@ -309,7 +301,8 @@ namespace Renveza.Protocols
         private void WaitForResponseWorkerThread(Object state)
         {    
             string response;
-            ErrorCode errorCode = GetResponse((CLICommand)state, out response);
+            CLICommand cliCommand = (CLICommand)state;
+            ErrorCode errorCode = SendCommandAndWaitForResponse(cliCommand.Command, cliCommand.ReadTimeoutInMs, out response);
                        
             if (errorCode == ErrorCode.Passed)
             {

@@ -101,16 +101,9 @@ namespace Renveza.Protocols
           
         public override ErrorCode SendCommandBytes(byte[] command)
         {
-            ErrorCode errorCode = SendCommandToStream(command, ReadTimeoutInMs);
-
-            if (errorCode == ErrorCode.Passed)
-            {                
-                ThreadPool.QueueUserWorkItem(new WaitCallback(WaitForResponseWorkerThread), ReadTimeoutInMs);
-            }
-            else
-            {
-                mutex.ReleaseMutex();
-            }
+            // The mutex belongs to the thread that takes it, so the worker thread sends the command too
+            int readTimeoutInMs = ReadTimeoutInMs;
+            ThreadPool.QueueUserWorkItem(state => WaitForResponseWorkerThread(command, readTimeoutInMs));
             
             return ErrorCode.Passed;
         }
@@ -276,10 +269,10 @@ namespace Renveza.Protocols
             return errorCode;
         }
 
-        private void WaitForResponseWorkerThread(Object state)
+        private void WaitForResponseWorkerThread(byte[] command, int readTimeoutInMs)
         {    
             byte[] response;
-            ErrorCode errorCode = GetResponse((int)state, out response);
+            ErrorCode errorCode = SendCommandAndWaitForResponse(command, readTimeoutInMs, out response);
             
             if (errorCode == ErrorCode.Passed)
             {
