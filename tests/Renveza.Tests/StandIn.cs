@@ -13,7 +13,7 @@ namespace Renveza.Tests
     {
         private static int nextTty = 40;
         private readonly Server server;
-        private readonly List<Process> lines = new List<Process>();
+        private readonly Dictionary<string, Process> lines = new Dictionary<string, Process>();
         public readonly List<string> Log = new List<string>();
 
         public StandIn(params string[] args)
@@ -39,14 +39,18 @@ namespace Renveza.Tests
             string tty = "/dev/ttyUSB" + Interlocked.Increment(ref nextTty);
             var socat = Process.Start(new ProcessStartInfo("socat",
                 "pty,link=" + tty + ",raw,echo=0 tcp:127.0.0.1:" + server.Port) { UseShellExecute = false });
-            lines.Add(socat);
+            lines.Add(tty, socat);
             for (int i = 0; i < 50 && !File.Exists(tty); i++) Thread.Sleep(100);
             return tty;
         }
 
         public void Dispose()
         {
-            foreach (var line in lines) { try { line.Kill(); } catch { } }
+            foreach (var line in lines)
+            {
+                try { line.Value.Kill(); } catch { }
+                File.Delete(line.Key);
+            }
             server.Stop();
         }
     }

@@ -54,7 +54,7 @@ namespace UltraResControl
             UpdateSystemState();
             UpdateErrorCode();
 
-            if (m_Product4K.Get(Product4K.StringType.ModelName, out ValString))
+            if (m_Product4K.Get(Product4K.StringType.Model, out ValString))
                 ModelNameLabel.Text = ValString;
             else
                 ModelNameLabel.Text = string.Empty;
@@ -86,7 +86,7 @@ namespace UltraResControl
                 FPGA4VersionLabel.Text = ValString;
             else
                 FPGA4VersionLabel.Text = string.Empty;
-            if (m_Product4K.Get(Product4K.StringType.SignalFormat, out ValString))
+            if (m_Product4K.Get(Product4K.StringType.InputSignal, out ValString))
                 SignalFormatLabel.Text = ValString;
             else
                 SignalFormatLabel.Text = string.Empty;
@@ -100,7 +100,7 @@ namespace UltraResControl
                 IPAddressLabel.Text = string.Empty;
 
 
-            if (m_Product4K.Get(Product4K.StringType.SystemErrorLog, out ValString))
+            if (m_Product4K.Get(Product4K.StringType.ErrorLog1, out ValString))
             {
                 Product4K.ErrorCode EC;
                 //cast input string to array of error codes and decode
@@ -109,7 +109,7 @@ namespace UltraResControl
                     try
                     {
                         EC = (Product4K.ErrorCode)(int.Parse(ValString.Substring(i * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier));
-                        if (EC != Product4K.ErrorCode.NoError)
+                        if (EC != Product4K.ErrorCode.None)
                         {
                             //EC: decode and place in string list
                             ECList.Add(string.Copy(Product4K.ms_ErrorCodeStrings[(int)EC]));
@@ -122,7 +122,7 @@ namespace UltraResControl
                 }
             }
 
-            if (m_Product4K.Get(Product4K.StringType.WarningLog, out ValString))
+            if (m_Product4K.Get(Product4K.StringType.ErrorLog2, out ValString))
             {
                 Product4K.ErrorCode EC;
                 //cast input string to array of error codes and decode
@@ -131,7 +131,7 @@ namespace UltraResControl
                     try
                     {
                         EC = (Product4K.ErrorCode)(int.Parse(ValString.Substring(i * 2, 2), System.Globalization.NumberStyles.AllowHexSpecifier));
-                        if (EC != Product4K.ErrorCode.NoError)
+                        if (EC != Product4K.ErrorCode.None)
                         {
                             //EC: decode and place in string list
                             ECList.Add(string.Copy(Product4K.ms_ErrorCodeStrings[(int)EC]));
@@ -188,16 +188,16 @@ namespace UltraResControl
             {
                 switch (InS)
                 {
-                    case Product4K.InputSource.DP1:
+                    case Product4K.InputSource.DisplayPort1:
                         InputSourceDP1RadioButton.Checked = true;
                         break;
-                    case Product4K.InputSource.DP2:
+                    case Product4K.InputSource.DisplayPort2:
                         InputSourceDP2RadioButton.Checked = true;
                         break;
-                    case Product4K.InputSource.DP3:
+                    case Product4K.InputSource.DisplayPort3:
                         InputSourceDP3RadioButton.Checked = true;
                         break;
-                    case Product4K.InputSource.DP4:
+                    case Product4K.InputSource.DisplayPort4:
                         InputSourceDP4RadioButton.Checked = true;
                         break;
                     case Product4K.InputSource.HDMI1:
@@ -243,7 +243,7 @@ namespace UltraResControl
             {
                 switch (In1)
                 {
-                    case Product4K.MultipleInput1.HDMI:
+                    case Product4K.MultipleInput1.Auto:
                         switch (InS)
                         {
                             case Product4K.InputSource.HDMI1:
@@ -252,16 +252,16 @@ namespace UltraResControl
                             case Product4K.InputSource.HDMI4:
                                 Input1HDMI1RadioButton.Checked = true;
                                 break;
-                            case Product4K.InputSource.DP1:
-                            case Product4K.InputSource.DP2:
-                            case Product4K.InputSource.DP3:
-                            case Product4K.InputSource.DP4:
+                            case Product4K.InputSource.DisplayPort1:
+                            case Product4K.InputSource.DisplayPort2:
+                            case Product4K.InputSource.DisplayPort3:
+                            case Product4K.InputSource.DisplayPort4:
                             default:
                                 Input1DP1RadioButton.Checked = true;
                                 break;
                         }
                         break;
-                    case Product4K.MultipleInput1.DP1:
+                    case Product4K.MultipleInput1.DisplayPort1:
                         Input1DP1RadioButton.Checked = true;
                         break;
                     case Product4K.MultipleInput1.HDMI1:
@@ -279,7 +279,7 @@ namespace UltraResControl
             {
                 switch (In2)
                 {
-                    case Product4K.MultipleInput2.HDMI:
+                    case Product4K.MultipleInput2.Auto:
                         switch (InS)
                         {
                             case Product4K.InputSource.HDMI1:
@@ -288,16 +288,16 @@ namespace UltraResControl
                             case Product4K.InputSource.HDMI4:
                                 Input2HDMI2RadioButton.Checked = true;
                                 break;
-                            case Product4K.InputSource.DP1:
-                            case Product4K.InputSource.DP2:
-                            case Product4K.InputSource.DP3:
-                            case Product4K.InputSource.DP4:
+                            case Product4K.InputSource.DisplayPort1:
+                            case Product4K.InputSource.DisplayPort2:
+                            case Product4K.InputSource.DisplayPort3:
+                            case Product4K.InputSource.DisplayPort4:
                             default:
                                 Input2DP2RadioButton.Checked = true;
                                 break;
                         }
                         break;
-                    case Product4K.MultipleInput2.DP2:
+                    case Product4K.MultipleInput2.DisplayPort2:
                         Input2DP2RadioButton.Checked = true;
                         break;
                     case Product4K.MultipleInput2.HDMI2:
@@ -315,7 +315,7 @@ namespace UltraResControl
             {
                 switch (In3)
                 {
-                    case Product4K.MultipleInput3.HDMI:
+                    case Product4K.MultipleInput3.Auto:
                         switch (InS)
                         {
                             case Product4K.InputSource.HDMI1:
@@ -324,16 +324,16 @@ namespace UltraResControl
                             case Product4K.InputSource.HDMI4:
                                 Input3HDMI3RadioButton.Checked = true;
                                 break;
-                            case Product4K.InputSource.DP1:
-                            case Product4K.InputSource.DP2:
-                            case Product4K.InputSource.DP3:
-                            case Product4K.InputSource.DP4:
+                            case Product4K.InputSource.DisplayPort1:
+                            case Product4K.InputSource.DisplayPort2:
+                            case Product4K.InputSource.DisplayPort3:
+                            case Product4K.InputSource.DisplayPort4:
                             default:
                                 Input3DP3RadioButton.Checked = true;
                                 break;
                         }
                         break;
-                    case Product4K.MultipleInput3.DP3:
+                    case Product4K.MultipleInput3.DisplayPort3:
                         Input3DP3RadioButton.Checked = true;
                         break;
                     case Product4K.MultipleInput3.HDMI3:
@@ -351,7 +351,7 @@ namespace UltraResControl
             {
                 switch (In4)
                 {
-                    case Product4K.MultipleInput4.HDMI:
+                    case Product4K.MultipleInput4.Auto:
                         switch (InS)
                         {
                             case Product4K.InputSource.HDMI1:
@@ -360,16 +360,16 @@ namespace UltraResControl
                             case Product4K.InputSource.HDMI4:
                                 Input4HDMI4RadioButton.Checked = true;
                                 break;
-                            case Product4K.InputSource.DP1:
-                            case Product4K.InputSource.DP2:
-                            case Product4K.InputSource.DP3:
-                            case Product4K.InputSource.DP4:
+                            case Product4K.InputSource.DisplayPort1:
+                            case Product4K.InputSource.DisplayPort2:
+                            case Product4K.InputSource.DisplayPort3:
+                            case Product4K.InputSource.DisplayPort4:
                             default:
                                 Input4DP4RadioButton.Checked = true;
                                 break;
                         }
                         break;
-                    case Product4K.MultipleInput4.DP4:
+                    case Product4K.MultipleInput4.DisplayPort4:
                         Input4DP4RadioButton.Checked = true;
                         break;
                     case Product4K.MultipleInput4.HDMI4:
@@ -385,14 +385,14 @@ namespace UltraResControl
             #endregion
 
             #region BACKLIGHT
-            BacklightMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.BackLight).ToString();
-            BacklightMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.BackLight).ToString();
-            if (m_Product4K.Get(Product4K.IntControlType.BackLight, out ValInt))
+            BacklightMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.Backlight).ToString();
+            BacklightMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.Backlight).ToString();
+            if (m_Product4K.Get(Product4K.IntControlType.Backlight, out ValInt))
             {
-                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.BackLight))
-                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.BackLight);
-                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.BackLight))
-                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.BackLight);
+                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.Backlight))
+                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.Backlight);
+                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.Backlight))
+                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.Backlight);
 
                 BacklightTrackBar.Value = ValInt;
                 BacklightNumericUpDown.Value = ValInt;
@@ -405,14 +405,14 @@ namespace UltraResControl
             #endregion
 
             #region AUTO POWER OFF
-            AutoPowerOffMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.AutoPowerOffDelay).ToString();
-            AutoPowerOffMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.AutoPowerOffDelay).ToString();
-            if (m_Product4K.Get(Product4K.IntControlType.AutoPowerOffDelay, out ValInt))
+            AutoPowerOffMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.AutoPowerOffTimer).ToString();
+            AutoPowerOffMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.AutoPowerOffTimer).ToString();
+            if (m_Product4K.Get(Product4K.IntControlType.AutoPowerOffTimer, out ValInt))
             {
-                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.AutoPowerOffDelay))
-                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.AutoPowerOffDelay);
-                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.AutoPowerOffDelay))
-                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.AutoPowerOffDelay);
+                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.AutoPowerOffTimer))
+                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.AutoPowerOffTimer);
+                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.AutoPowerOffTimer))
+                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.AutoPowerOffTimer);
 
                 AutoPowerOffTrackBar.Value = ValInt;
                 AutoPowerOffNumericUpDown.Value = ValInt;
@@ -425,14 +425,14 @@ namespace UltraResControl
             #endregion
 
             #region VIDEO DELAY
-            TopHalfFrameDelayMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.TopVideoDelay).ToString();
-            TopHalfFrameDelayMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.TopVideoDelay).ToString();
-            if (m_Product4K.Get(Product4K.IntControlType.TopVideoDelay, out ValInt))
+            TopHalfFrameDelayMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.TopFrameDelay).ToString();
+            TopHalfFrameDelayMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.TopFrameDelay).ToString();
+            if (m_Product4K.Get(Product4K.IntControlType.TopFrameDelay, out ValInt))
             {
-                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.TopVideoDelay))
-                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.TopVideoDelay);
-                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.TopVideoDelay))
-                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.TopVideoDelay);
+                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.TopFrameDelay))
+                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.TopFrameDelay);
+                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.TopFrameDelay))
+                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.TopFrameDelay);
                 TopHalfFrameDelayTrackBar.Value = ValInt;
                 TopHalfFrameDelayNumericUpDown.Value = ValInt;
             }
@@ -442,14 +442,14 @@ namespace UltraResControl
                 TopHalfFrameDelayNumericUpDown.Value = 0;
             }
 
-            BottomHalfFrameDelayMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.BottomVideoDelay).ToString();
-            BottomHalfFrameDelayMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.BottomVideoDelay).ToString();
-            if (m_Product4K.Get(Product4K.IntControlType.BottomVideoDelay, out ValInt))
+            BottomHalfFrameDelayMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.BottomFrameDelay).ToString();
+            BottomHalfFrameDelayMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.BottomFrameDelay).ToString();
+            if (m_Product4K.Get(Product4K.IntControlType.BottomFrameDelay, out ValInt))
             {
-                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.BottomVideoDelay))//limit here to max value
-                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.BottomVideoDelay);
-                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.BottomVideoDelay))
-                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.BottomVideoDelay);
+                if (ValInt > m_Product4K.GetMax(Product4K.IntControlType.BottomFrameDelay))//limit here to max value
+                    ValInt = m_Product4K.GetMax(Product4K.IntControlType.BottomFrameDelay);
+                else if (ValInt < m_Product4K.GetMin(Product4K.IntControlType.BottomFrameDelay))
+                    ValInt = m_Product4K.GetMin(Product4K.IntControlType.BottomFrameDelay);
                 BottomHalfFrameDelayTrackBar.Value = ValInt;
                 BottomHalfFrameDelayNumericUpDown.Value = ValInt;
             }
@@ -517,7 +517,7 @@ namespace UltraResControl
             #region AUTO POWER OFF
             if (m_Product4K.Get(out AutoOff))
             {
-                if (AutoOff == Product4K.AutoPowerOff.Enable)
+                if (AutoOff == Product4K.AutoPowerOff.On)
                     AutoPowerOffEnabledRadioButton.Checked = true;
                 else
                     AutoPowerOffDisabledRadioButton.Checked = true;
@@ -529,7 +529,7 @@ namespace UltraResControl
             #region AUTO POWER ON
             if (m_Product4K.Get(out AutoOn))
             {
-                if (AutoOn == Product4K.AutoPowerOn.Enable)
+                if (AutoOn == Product4K.AutoPowerOn.On)
                     AutoPowerOnEnabledRadioButton.Checked = true;
                 else
                     AutoPowerOnDisabledRadioButton.Checked = true;
@@ -543,16 +543,16 @@ namespace UltraResControl
             {
                 switch (EDID)
                 {
-                    case Product4K.EdidType.NGA4kEdid:
+                    case Product4K.EdidType.Default:
                         EDIDTypeDefaultRadioButton.Checked = true;
                         break;
-                    case Product4K.EdidType.Nga4k920x1080Edid:
+                    case Product4K.EdidType.EDID_960x2160:
                         EDIDType960x2160RadioButton.Checked = true;
                         break;
-                    case Product4K.EdidType.Nga4k1080pEdid:
+                    case Product4K.EdidType.EDID_1920x2160:
                         EDIDType1920x2160RadioButton.Checked = true;
                         break;
-                    case Product4K.EdidType.NGA4kGPUEdid:
+                    case Product4K.EdidType.EDID_4K_60:
                         EDIDType4K60RadioButton.Checked = true;
                         break;
                     default:
@@ -567,7 +567,7 @@ namespace UltraResControl
             #region HDMI 3D
             if (m_Product4K.Get(out HDMI))
             {
-                if (HDMI == Product4K.HDMI3D.FramePackingOn)
+                if (HDMI == Product4K.HDMI3D.Enabled)
                     HDMI3DFramePackingCheckBox.Checked = true;
                 else
                     HDMI3DFramePackingCheckBox.Checked = false;
@@ -581,16 +581,16 @@ namespace UltraResControl
             {
                 switch (ColTmp)
                 {
-                    case Product4K.ColorTemp.T3200K:
+                    case Product4K.ColorTemp.ColorTemp_3200K:
                         ColorTemp3200KRadioButton.Checked = true;
                         break;
-                    case Product4K.ColorTemp.T5500K:
+                    case Product4K.ColorTemp.ColorTemp_5500K:
                         ColorTemp5500KRadioButton.Checked = true;
                         break;
-                    case Product4K.ColorTemp.T6500K:
+                    case Product4K.ColorTemp.ColorTemp_6500K:
                         ColorTemp6500KRadioButton.Checked = true;
                         break;
-                    case Product4K.ColorTemp.T7500K:
+                    case Product4K.ColorTemp.ColorTemp_7500K:
                         ColorTemp7500KRadioButton.Checked = true;
                         break;
                     default:
@@ -627,16 +627,16 @@ namespace UltraResControl
             {
                 switch (Gm)
                 {
-                    case Product4K.Gamma.G18:
+                    case Product4K.Gamma.Gamma_1_8:
                         Gamma18RadioButton.Checked = true;
                         break;
-                    case Product4K.Gamma.G20:
+                    case Product4K.Gamma.Gamma_2_0:
                         Gamma20RadioButton.Checked = true;
                         break;
-                    case Product4K.Gamma.G235:
+                    case Product4K.Gamma.Gamma_2_35:
                         Gamma235RadioButton.Checked = true;
                         break;
-                    case Product4K.Gamma.G25:
+                    case Product4K.Gamma.Gamma_2_5:
                         Gamma25RadioButton.Checked = true;
                         break;
                     default:
@@ -649,9 +649,9 @@ namespace UltraResControl
             #endregion
 
             #region BLANK SCREEN COLORS
-            RedBlankScreenColorMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.RedBackgroundColor).ToString();
-            RedBlankScreenColorMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.RedBackgroundColor).ToString();
-            if (m_Product4K.Get(Product4K.IntControlType.RedBackgroundColor, out ValInt))
+            RedBlankScreenColorMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.RedBlankScreenColor).ToString();
+            RedBlankScreenColorMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.RedBlankScreenColor).ToString();
+            if (m_Product4K.Get(Product4K.IntControlType.RedBlankScreenColor, out ValInt))
             {
                 RedBlankScreenColorTrackBar.Value = ValInt;
                 RedBlankScreenColorNumericUpDown.Value = ValInt;
@@ -662,9 +662,9 @@ namespace UltraResControl
                 RedBlankScreenColorNumericUpDown.Value = 0;
             }
 
-            GreenBlankScreenColorMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.GreenBackgroundColor).ToString();
-            GreenBlankScreenColorMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.GreenBackgroundColor).ToString();
-            if (m_Product4K.Get(Product4K.IntControlType.GreenBackgroundColor, out ValInt))
+            GreenBlankScreenColorMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.GreenBlankScreenColor).ToString();
+            GreenBlankScreenColorMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.GreenBlankScreenColor).ToString();
+            if (m_Product4K.Get(Product4K.IntControlType.GreenBlankScreenColor, out ValInt))
             {
                 GreenBlankScreenColorTrackBar.Value = ValInt;
                 GreenBlankScreenColorNumericUpDown.Value = ValInt;
@@ -675,9 +675,9 @@ namespace UltraResControl
                 GreenBlankScreenColorNumericUpDown.Value = 0;
             }
 
-            BlueBlankScreenColorMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.BlueBackgroundColor).ToString();
-            BlueBlankScreenColorMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.BlueBackgroundColor).ToString();
-            if (m_Product4K.Get(Product4K.IntControlType.BlueBackgroundColor, out ValInt))
+            BlueBlankScreenColorMinLabel.Text = m_Product4K.GetMin(Product4K.IntControlType.BlueBlankScreenColor).ToString();
+            BlueBlankScreenColorMaxLabel.Text = m_Product4K.GetMax(Product4K.IntControlType.BlueBlankScreenColor).ToString();
+            if (m_Product4K.Get(Product4K.IntControlType.BlueBlankScreenColor, out ValInt))
             {
                 BlueBlankScreenColorTrackBar.Value = ValInt;
                 BlueBlankScreenColorNumericUpDown.Value = ValInt;
@@ -818,7 +818,7 @@ namespace UltraResControl
                     case Product4K.SystemState.Off:
                         PowerStatusLabel.Text = "Off";
                         break;
-                    case Product4K.SystemState.PoweringUp:
+                    case Product4K.SystemState.Initializing:
                         PowerStatusLabel.Text = "Powering Up";
                         break;
                     case Product4K.SystemState.PoweringDown:
@@ -849,7 +849,7 @@ namespace UltraResControl
             {
                 if (m_Product4K.IsFirmwareUpgradeModeActive)
                 {
-                    ErrorCodeLabel.Text = string.Copy(Product4K.ms_ErrorCodeStrings[(int)Product4K.ErrorCode.NoError]);
+                    ErrorCodeLabel.Text = string.Copy(Product4K.ms_ErrorCodeStrings[(int)Product4K.ErrorCode.None]);
                 }
             }
         }

@@ -21,6 +21,30 @@ namespace UltraResControl
         DownloadHelper CurrentUpgrade = new DownloadHelper();
         List<IntSetting> IntegerSettings = new List<IntSetting>();
 
+        const int TIMER_INTERVAL_MS = 1000;
+
+        Stream stream;
+        Form CurrentChildForm;
+        UpgradeFileReader Reader;
+        UpgradeProgressForm upgradeForm;
+        PasswordForm passwordForm;
+        bool ShowAdvancedDialog = false;
+
+        int BacklightValue;
+        bool IsBacklightValueAvailable = false;
+        int RedBlankScreenColorValue;
+        bool IsRedBlankScreenColorValueAvailable = false;
+        int GreenBlankScreenColorValue;
+        bool IsGreenBlankScreenColorValueAvailable = false;
+        int BlueBlankScreenColorValue;
+        bool IsBlueBlankScreenColorValueAvailable = false;
+        int AutoPowerOffValue;
+        bool IsAutoPowerOffValueAvailable = false;
+        int TopHalfFrameDelayValue;
+        bool IsTopHalfFrameDelayValueAvailable = false;
+        int BottomHalfFrameDelayValue;
+        bool IsBottomHalfFrameDelayValueAvailable = false;
+
         public MainForm()
         {
             InitializeComponent();
@@ -44,81 +68,83 @@ namespace UltraResControl
             InputModeSingleInputUnscaledRadioButton.Tag = Product4K.InputMode.SingleInputUnscaled;
             InputModeMultipleInputsRadioButton.Tag = Product4K.InputMode.MultipleInputs;
 
-            Input1DP1RadioButton.Tag = Product4K.MultipleInput1.DP1;
+            Input1DP1RadioButton.Tag = Product4K.MultipleInput1.DisplayPort1;
             Input1HDMI1RadioButton.Tag = Product4K.MultipleInput1.HDMI1;
 
-            Input2DP2RadioButton.Tag = Product4K.MultipleInput2.DP2;
+            Input2DP2RadioButton.Tag = Product4K.MultipleInput2.DisplayPort2;
             Input2HDMI2RadioButton.Tag = Product4K.MultipleInput2.HDMI2;
 
-            Input3DP3RadioButton.Tag = Product4K.MultipleInput3.DP3;
+            Input3DP3RadioButton.Tag = Product4K.MultipleInput3.DisplayPort3;
             Input3HDMI3RadioButton.Tag = Product4K.MultipleInput3.HDMI3;
 
-            Input4DP4RadioButton.Tag = Product4K.MultipleInput4.DP4;
+            Input4DP4RadioButton.Tag = Product4K.MultipleInput4.DisplayPort4;
             Input4HDMI4RadioButton.Tag = Product4K.MultipleInput4.HDMI4;
 
-            Preset1RecallButton.Tag = Product4K.MultipleInputPresetRecall.P1;
-            Preset2RecallButton.Tag = Product4K.MultipleInputPresetRecall.P2;
-            Preset3RecallButton.Tag = Product4K.MultipleInputPresetRecall.P3;
-            Preset4RecallButton.Tag = Product4K.MultipleInputPresetRecall.P4;
+            Preset1RecallButton.Tag = Product4K.MultipleInputPresetRecall.RecallPreset1;
+            Preset2RecallButton.Tag = Product4K.MultipleInputPresetRecall.RecallPreset2;
+            Preset3RecallButton.Tag = Product4K.MultipleInputPresetRecall.RecallPreset3;
+            Preset4RecallButton.Tag = Product4K.MultipleInputPresetRecall.RecallPreset4;
 
-            Preset1SaveButton.Tag = Product4K.MultipleInputPresetSave.Level1;
-            Preset2SaveButton.Tag = Product4K.MultipleInputPresetSave.Level2;
-            Preset3SaveButton.Tag = Product4K.MultipleInputPresetSave.Level3;
-            Preset4SaveButton.Tag = Product4K.MultipleInputPresetSave.Level4;
+            Preset1SaveButton.Tag = Product4K.MultipleInputPresetSave.SavePreset1;
+            Preset2SaveButton.Tag = Product4K.MultipleInputPresetSave.SavePreset2;
+            Preset3SaveButton.Tag = Product4K.MultipleInputPresetSave.SavePreset3;
+            Preset4SaveButton.Tag = Product4K.MultipleInputPresetSave.SavePreset4;
 
-            ColorSpaceAutoRadioButton.Tag = Product4K.ColorSpace.Automatic;
-            ColorSpaceREC601RadioButton.Tag = Product4K.ColorSpace.EBU_REC601;
+            ColorSpaceAutoRadioButton.Tag = Product4K.ColorSpace.Auto;
+            ColorSpaceREC601RadioButton.Tag = Product4K.ColorSpace.REC601;
             ColorSpaceREC709RadioButton.Tag = Product4K.ColorSpace.REC709;
-            ColorSpaceRGBPCRadioButton.Tag = Product4K.ColorSpace.RGB_PC;
-            ColorSpaceRGBVideoRadioButton.Tag = Product4K.ColorSpace.RGB_Video;
+            ColorSpaceRGBPCRadioButton.Tag = Product4K.ColorSpace.RGBPC;
+            ColorSpaceRGBVideoRadioButton.Tag = Product4K.ColorSpace.RGBVideo;
 
-            StandbyModeLowPowerRadioButton.Tag = Product4K.StandbyMode.LowPowerMode;
-            StandbyModeFastStartupRadioButton.Tag = Product4K.StandbyMode.FastStartupMode;
+            StandbyModeLowPowerRadioButton.Tag = Product4K.StandbyMode.LowPower;
+            StandbyModeFastStartupRadioButton.Tag = Product4K.StandbyMode.FastStartup;
 
             LocalDimmingOffRadioButton.Tag = Product4K.LocalDimming.Off;
             LocalDimmingOnRadioButton.Tag = Product4K.LocalDimming.On;
 
-            AutoPowerOffDisabledRadioButton.Tag = Product4K.AutoPowerOff.Disabled;
-            AutoPowerOffEnabledRadioButton.Tag = Product4K.AutoPowerOff.Enabled;
+            AutoPowerOffDisabledRadioButton.Tag = Product4K.AutoPowerOff.Off;
+            AutoPowerOffEnabledRadioButton.Tag = Product4K.AutoPowerOff.On;
 
-            AutoPowerOnDisabledRadioButton.Tag = Product4K.AutoPowerOn.Disabled;
-            AutoPowerOnEnabledRadioButton.Tag = Product4K.AutoPowerOn.Enabled;
+            AutoPowerOnDisabledRadioButton.Tag = Product4K.AutoPowerOn.Off;
+            AutoPowerOnEnabledRadioButton.Tag = Product4K.AutoPowerOn.On;
 
             EDIDTypeDefaultRadioButton.Tag = Product4K.EdidType.Default;
-            EDIDType1080pRadioButton.Tag = Product4K.EdidType.S1920x1080;
-            EDIDType960x2160RadioButton.Tag = Product4K.EdidType.S960x2160;
-            EDIDType1920x2160RadioButton.Tag = Product4K.EdidType.S1920x2160;
-            EDIDType4K60RadioButton.Tag = Product4K.EdidType.S3840x2160;
+            EDIDType1080pRadioButton.Tag = Product4K.EdidType.EDID_1080p;
+            EDIDType960x2160RadioButton.Tag = Product4K.EdidType.EDID_960x2160;
+            EDIDType1920x2160RadioButton.Tag = Product4K.EdidType.EDID_1920x2160;
+            EDIDType4K60RadioButton.Tag = Product4K.EdidType.EDID_4K_60;
 
-            FactoryResetButton.Tag = Product4K.ActionControlTypes.RestoreFactoryDefault;
+            FactoryResetButton.Tag = Product4K.ActionControlTypes.SystemReset;
 
-            ColorTemp3200KRadioButton.Tag = Product4K.ColorTemp.Temp3200K;
-            ColorTemp5500KRadioButton.Tag = Product4K.ColorTemp.Temp5500K;
-            ColorTemp6500KRadioButton.Tag = Product4K.ColorTemp.Temp6500K;
-            ColorTemp7500KRadioButton.Tag = Product4K.ColorTemp.Temp7500K;
-            ColorTempNativeRadioButton.Tag = Product4K.ColorTemp.TempNative;
+            ColorTemp3200KRadioButton.Tag = Product4K.ColorTemp.ColorTemp_3200K;
+            ColorTemp5500KRadioButton.Tag = Product4K.ColorTemp.ColorTemp_5500K;
+            ColorTemp6500KRadioButton.Tag = Product4K.ColorTemp.ColorTemp_6500K;
+            ColorTemp7500KRadioButton.Tag = Product4K.ColorTemp.ColorTemp_7500K;
+            ColorTempNativeRadioButton.Tag = Product4K.ColorTemp.ColorTemp_Native;
 
-            SplashScreenLandscapeRadioButton.Tag = Product4K.SplashScreen.LandscapeEnabled;
-            SplashScreenPortraitRadioButton.Tag = Product4K.SplashScreen.PortraitEnabled;
+            SplashScreenLandscapeRadioButton.Tag = Product4K.SplashScreen.Landscape;
+            SplashScreenPortraitRadioButton.Tag = Product4K.SplashScreen.Portrait;
             SplashScreenOffRadioButton.Tag = Product4K.SplashScreen.Off;
 
             
-            Gamma18RadioButton.Tag = Product4K.Gamma.S18;
-            Gamma20RadioButton.Tag = Product4K.Gamma.S20;
-            Gamma22RadioButton.Tag = Product4K.Gamma.S22;
-            Gamma235RadioButton.Tag = Product4K.Gamma.S235;
-            Gamma25RadioButton.Tag = Product4K.Gamma.S25;
+            Gamma18RadioButton.Tag = Product4K.Gamma.Gamma_1_8;
+            Gamma20RadioButton.Tag = Product4K.Gamma.Gamma_2_0;
+            Gamma22RadioButton.Tag = Product4K.Gamma.Gamma_2_2;
+            Gamma235RadioButton.Tag = Product4K.Gamma.Gamma_2_35;
+            Gamma25RadioButton.Tag = Product4K.Gamma.Gamma_2_5;
 
-            HDMI3DFramePackingCheckBox.Tag = Product4K.HDMI3D.FramePacking;
+            HDMI3DFramePackingCheckBox.Tag = Product4K.HDMI3D.Enabled;
 
             IntegerSettings.Add(new IntSetting(Product4K.IntControlType.Backlight, 100, false));
             IntegerSettings.Add(new IntSetting(Product4K.IntControlType.Contrast, 100, false));
-            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.Saturation, 100, false));
-            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.Hue, 100, false));
             IntegerSettings.Add(new IntSetting(Product4K.IntControlType.Sharpness, 100, false));
             IntegerSettings.Add(new IntSetting(Product4K.IntControlType.Brightness, 100, false));
-            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.ColorTempRed, 50, false));
-            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.ColorTempBlue, 50, false));
+            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.RedGain, 50, false));
+            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.BlueGain, 50, false));
+            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.GreenGain, 100, false));
+            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.RedOffset, 100, false));
+            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.GreenOffset, 100, false));
+            IntegerSettings.Add(new IntSetting(Product4K.IntControlType.BlueOffset, 100, false));
             #endregion
 
             EnableElements();

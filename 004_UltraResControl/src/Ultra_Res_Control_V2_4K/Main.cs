@@ -236,7 +236,7 @@ namespace UltraResControl
       }
       else if (argument is Product4K.HDMI3D)
       {
-        Product4K.HDMI3D hdmi3D = HDMI3DFramePackingCheckBox.Checked ? Product4K.HDMI3D.On : Product4K.HDMI3D.Off;
+        Product4K.HDMI3D hdmi3D = HDMI3DFramePackingCheckBox.Checked ? Product4K.HDMI3D.Enabled : Product4K.HDMI3D.Disabled;
         m_Product4K.Set(hdmi3D);
       }
       else if (argument is Product4K.ColorTemp)
@@ -269,7 +269,7 @@ namespace UltraResControl
       {
         Product4K.ActionControlTypes actionControl = (Product4K.ActionControlTypes)argument;
         m_Product4K.Set(actionControl);
-        if (actionControl == Product4K.ActionControlTypes.FactoryReset)
+        if (actionControl == Product4K.ActionControlTypes.SystemReset)
         {
           e.Result = true;
         }
@@ -371,7 +371,7 @@ namespace UltraResControl
       }
       if (m_Product4K.IsFirmwareUpgradeModeActive)
       {
-        if (!m_Product4K.Get(Product4K.FirmwareUpgradeStringType.ProductID, out strProductID))
+        if (!m_Product4K.Get(Product4K.FirmwareUpgradeStringType.Model, out strProductID))
         {
           throw new Exception("Communication with display failed");
         }
@@ -383,7 +383,7 @@ namespace UltraResControl
       else
       {
         Product4K.ProductFamily productFamily;
-        if (!m_Product4K.Get(Product4K.StringType.ProductName, out strProductID))
+        if (!m_Product4K.Get(Product4K.StringType.Model, out strProductID))
         {
           throw new Exception("Communication with display failed");
         }
@@ -418,7 +418,7 @@ namespace UltraResControl
         switch (CurrentUpgrade.DeviceID)
         {
           case 1:
-            deviceID = Product4K.Devices.Firmware;
+            deviceID = Product4K.Devices.Microcontroller;
             deviceName = "Firmware";
             break;
           case 2:
@@ -718,7 +718,7 @@ namespace UltraResControl
 
 	    if (isAutoPowerOffValueAvailable)
 	    {
-        m_Product4K.Set(Product4K.IntControlType.AutoPowerOff, autoPowerOffValue);
+        m_Product4K.Set(Product4K.IntControlType.AutoPowerOffTimer, autoPowerOffValue);
 	    }
 
       TrackBarMutex.ReleaseMutex();
@@ -755,7 +755,7 @@ namespace UltraResControl
 
       if (isTopHalfFrameDelayValueAvailable)
       {
-        m_Product4K.Set(Product4K.IntControlType.TopHalfFrameDelay, topHalfFrameDelayValue);
+        m_Product4K.Set(Product4K.IntControlType.TopFrameDelay, topHalfFrameDelayValue);
       }
 
       TrackBarMutex.ReleaseMutex();
@@ -794,7 +794,7 @@ namespace UltraResControl
 
       if (isBottomHalfFrameDelayValueAvailable)
       {
-        m_Product4K.Set(Product4K.IntControlType.BottomHalfFrameDelay, bottomHalfFrameDelayValue);
+        m_Product4K.Set(Product4K.IntControlType.BottomFrameDelay, bottomHalfFrameDelayValue);
       }
 
       TrackBarMutex.ReleaseMutex();
