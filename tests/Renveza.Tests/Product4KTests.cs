@@ -9,13 +9,6 @@ namespace Renveza.Tests
 {
     public class Product4KTests
     {
-        private static Product4K Connect(StandIn display)
-        {
-            var product = new Product4K();
-            product.Initialize(display.Tcp(), 500, 300);
-            return product;
-        }
-
         private static void SetAndReadBack<T>(Func<T, bool> set, Func<Tuple<bool, T>> get) where T : struct
         {
             foreach (T value in Enum.GetValues(typeof(T)))
@@ -33,7 +26,7 @@ namespace Renveza.Tests
         {
             using (var display = new StandIn())
             {
-                var p = Connect(display);
+                var p = display.Product();
                 Assert.False(p.IsFirmwareUpgradeModeActive);
                 SetAndReadBack<Product4K.InputSource>(v => p.Set(v), () => { Product4K.InputSource v; return Tuple.Create(p.Get(out v), v); });
                 SetAndReadBack<Product4K.InputMode>(v => p.Set(v), () => { Product4K.InputMode v; return Tuple.Create(p.Get(out v), v); });
@@ -82,7 +75,7 @@ namespace Renveza.Tests
         {
             using (var display = new StandIn())
             {
-                var p = Connect(display);
+                var p = display.Product();
                 Product4K.SystemState state;
                 Assert.True(p.Set(Product4K.Power.Off));
                 Assert.True(p.Get(out state));
@@ -107,7 +100,7 @@ namespace Renveza.Tests
         {
             using (var display = new StandIn("--model", "UR-98", "--error-log1", "0C09"))
             {
-                var p = Connect(display);
+                var p = display.Product();
                 string s;
                 Assert.True(p.Get(Product4K.StringType.Model, out s));
                 Assert.Equal("UR-98", s);
@@ -123,7 +116,7 @@ namespace Renveza.Tests
         {
             using (var display = new StandIn())
             {
-                var p = Connect(display);
+                var p = display.Product();
                 foreach (Product4K.ActionControlTypes key in new[] { Product4K.ActionControlTypes.MenuKey, Product4K.ActionControlTypes.LeftKey,
                     Product4K.ActionControlTypes.RightKey, Product4K.ActionControlTypes.UpKey, Product4K.ActionControlTypes.DownKey,
                     Product4K.ActionControlTypes.EnterKey, Product4K.ActionControlTypes.PrevKey })
@@ -158,7 +151,7 @@ namespace Renveza.Tests
         {
             using (var display = new StandIn("--upgrade-mode", "--product-code", "ABC"))
             {
-                var p = Connect(display);
+                var p = display.Product();
                 Assert.True(p.IsFirmwareUpgradeModeActive);
                 string code;
                 Assert.True(p.Get(Product4K.FirmwareUpgradeStringType.Model, out code));

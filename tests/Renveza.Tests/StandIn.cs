@@ -4,6 +4,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using DisplayStandIn;
+using Renveza.Products;
+using Renveza.Protocols;
 using Renveza.Streams;
 
 namespace Renveza.Tests
@@ -31,6 +33,29 @@ namespace Renveza.Tests
             var stream = new TcpStreams("127.0.0.1", server.Port);
             stream.Open();
             return stream;
+        }
+
+        public Product4K Product()
+        {
+            var product = new Product4K();
+            product.Initialize(Tcp(), 500, 300);
+            return product;
+        }
+
+        private CLIProtocol cli;
+
+        /// <summary>Reads a CLI value of the display, waiting up to 5 s for it to become the expected one.</summary>
+        public string Query(string code, string expected = null)
+        {
+            if (cli == null) cli = new CLIProtocol(Tcp(), 500);
+            string value = null;
+            for (int i = 0; i < 50; i++)
+            {
+                cli.SendCommandString("(" + code + "?)", out value);
+                if (expected == null || value == expected) break;
+                Thread.Sleep(100);
+            }
+            return value;
         }
 
         /// <summary>Joins a new pty linked at /dev/ttyUSB&lt;n&gt; to the stand-in (stubs/start-display.sh does the same).</summary>
