@@ -25,6 +25,7 @@ exe=$(ls "$here"/DisplayStandIn/bin/*/net48/DisplayStandIn.exe 2>/dev/null | hea
 trap 'kill $(jobs -p) 2>/dev/null' EXIT INT TERM
 mono "$exe" --port "$port" ${args[@]+"${args[@]}"} &
 for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+[ ! -L "$tty" ] || rm -f "$tty" # a link left by a line that was killed
 socat pty,link="$tty",raw,echo=0 tcp:127.0.0.1:"$port" &
 for _ in $(seq 50); do [ -e "$tty" ] && break; sleep 0.1; done
 echo "Serial port: $tty"
