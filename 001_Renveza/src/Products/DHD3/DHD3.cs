@@ -368,6 +368,11 @@ namespace Renveza.Products
 		{
 			systemState = new EnumControl<SystemState>(
 				"System State", SendCommand, "SYSSTATE?");
+			systemState.AddName(SystemState.Off, "Off");
+			systemState.AddName(SystemState.Initializing, "Initializing");
+			systemState.AddName(SystemState.On, "On");
+			systemState.AddName(SystemState.PoweringDown, "Powering Down");
+			systemState.AddName(SystemState.Error, "Error");
 			systemState.AddResponse("0", SystemState.Off);
 			systemState.AddResponse("1", SystemState.Initializing);
 			systemState.AddResponse("2", SystemState.On);
@@ -394,6 +399,8 @@ namespace Renveza.Products
 		private void InitializePower()
 		{
 			power = new EnumControl<Power>("Power", SendCommand, "POWER?");
+			power.AddName(Power.On, "On");
+			power.AddName(Power.Off, "Off");
 			power.AddCommand(Power.Off, "OFF");
 			power.AddCommand(Power.On, "ON");
 			power.AddResponse("0", Power.Off);
@@ -424,6 +431,15 @@ namespace Renveza.Products
 		private void InitializeInputSource()
 		{
 			inputSource = new EnumControl<InputSource>("Input Source", SendCommand, "INPUT?");
+			inputSource.AddName(InputSource.Composite, "Composite");
+			inputSource.AddName(InputSource.SVideo1, "S-Video 1");
+			inputSource.AddName(InputSource.SVideo2, "S-Video 2");
+			inputSource.AddName(InputSource.Component, "Component");
+			inputSource.AddName(InputSource.HD1, "HD 1");
+			inputSource.AddName(InputSource.HD2, "HD 2");
+			inputSource.AddName(InputSource.SCART, "SCART");
+			inputSource.AddName(InputSource.HDMI1, "HDMI 1");
+			inputSource.AddName(InputSource.HDMI2, "HDMI 2");
 			inputSource.AddCommand(InputSource.Composite, "COMPOSITE");
 			inputSource.AddCommand(InputSource.SVideo1, "SVIDEO1");
 			inputSource.AddCommand(InputSource.SVideo2, "SVIDEO2");
@@ -469,6 +485,13 @@ namespace Renveza.Products
 		private void InitializeAspectRatio()
 		{
 			aspectRatio = new EnumControl<AspectRatio>("Aspect Ratio", SendCommand, "ASPECT?");
+			aspectRatio.AddName(AspectRatio.SixteenByNine, "16:9");
+			aspectRatio.AddName(AspectRatio.FourByThree, "4:3");
+			aspectRatio.AddName(AspectRatio.Letterbox, "Letterbox");
+			aspectRatio.AddName(AspectRatio.VirtualWide, "Virtual Wide");
+			aspectRatio.AddName(AspectRatio.Cinema, "Cinema");
+			aspectRatio.AddName(AspectRatio.VirtualCinema, "Virtual Cinema");
+			aspectRatio.AddName(AspectRatio.Native, "Native");
 			aspectRatio.AddCommand(AspectRatio.SixteenByNine, "16:9");
 			aspectRatio.AddCommand(AspectRatio.FourByThree, "4:3");
 			aspectRatio.AddCommand(AspectRatio.Letterbox, "LETTERBOX");
@@ -511,6 +534,10 @@ namespace Renveza.Products
 		private void InitializeMemoryPreset()
 		{
 			memoryPreset = new EnumControl<MemoryPreset>("Aspect Ratio", SendCommand, "PRESET?");
+			memoryPreset.AddName(MemoryPreset.ISFNight, "ISF Night");
+			memoryPreset.AddName(MemoryPreset.ISFDay, "ISF Day");
+			memoryPreset.AddName(MemoryPreset.Custom1, "Custom 1");
+			memoryPreset.AddName(MemoryPreset.Custom2, "Custom 2");
 			memoryPreset.AddCommand(MemoryPreset.ISFNight, "NIGHT");
 			memoryPreset.AddCommand(MemoryPreset.ISFDay, "DAY");
 			memoryPreset.AddCommand(MemoryPreset.Custom1, "CUSTOM1");
@@ -548,6 +575,7 @@ namespace Renveza.Products
 			display.AddName(Display.Auto, "Auto");
 			display.AddName(Display.VX44d, "VX-44d");
 			display.AddName(Display.VX55d, "VX-55d");
+			display.AddName(Display.SC1, "SC1");
 			display.AddName(Display.VX8d, "VX-8d");
 			display.AddName(Display.VX3000d, "VX-3000d");
 			display.AddName(Display.XP50DHD, "XP-50DHD");
@@ -601,6 +629,8 @@ namespace Renveza.Products
 		{
 			overscanMode = new EnumControl<OverscanMode>("Overscan Mode",
 				SendCommand, "OVERSCANMODE?");
+			overscanMode.AddName(OverscanMode.Zoom, "Zoom");
+			overscanMode.AddName(OverscanMode.Crop, "Crop");
 			overscanMode.AddCommand(OverscanMode.Zoom, "OVERSCANMODE 0");
 			overscanMode.AddCommand(OverscanMode.Crop, "OVERSCANMODE 1");
 			overscanMode.AddResponse("0", OverscanMode.Zoom);
