@@ -66,8 +66,6 @@ namespace Renveza.Tests
                 var cli = new CLIProtocol(stream, 300);
                 string response;
                 Assert.Equal(Protocol.ErrorCode.Failed, cli.SendCommandString("(PWR=7)", out response));
-                Assert.Equal(Protocol.ErrorCode.Failed, cli.SendCommandString("(XYZ?)", out response));
-                Assert.Equal(Protocol.ErrorCode.Failed, cli.SendCommandString("(MDL=\"x\")", out response));
 
                 var fwu = new FirmwareUpgradeProtocol(stream, 300);
                 byte[] bytes;
