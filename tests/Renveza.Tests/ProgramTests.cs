@@ -30,10 +30,19 @@ namespace Renveza.Tests
             program.Do(() => worker.RunWorkerCompleted -= handler);
         }
 
-        private static void Enter(ProgramUnderTest program, string numericUpDown, int value)
+        /// <summary>Chooses the control and checks that the display's CLI value became the expected one.</summary>
+        private static void Sets(ProgramUnderTest program, StandIn display, string control, string code, string value)
+        {
+            Choose(program, control);
+            Assert.Equal(value, display.Query(code, value));
+        }
+
+        /// <summary>Types a value into the number box and checks that the display's CLI value became it.</summary>
+        private static void Enter(ProgramUnderTest program, StandIn display, string numericUpDown, string code, int value)
         {
             program.ShowTabOf(numericUpDown);
             program.Do(() => program.Field<NumericUpDown>(numericUpDown).Value = value);
+            Assert.Equal(value.ToString(), display.Query(code, value.ToString()));
         }
 
         private static ProgramUnderTest Connected(StandIn display)
@@ -108,10 +117,8 @@ namespace Renveza.Tests
             using (var display = new StandIn())
             using (var program = Connected(display))
             {
-                Choose(program, "PowerOffButton");
-                Assert.Equal("0", display.Query("PWR", "0"));
-                Choose(program, "PowerOnButton");
-                Assert.Equal("1", display.Query("PWR", "1"));
+                Sets(program, display, "PowerOffButton", "PWR", "0");
+                Sets(program, display, "PowerOnButton", "PWR", "1");
             }
         }
 
@@ -121,20 +128,14 @@ namespace Renveza.Tests
             using (var display = new StandIn())
             using (var program = Connected(display))
             {
-                Choose(program, "Input1HDMI1RadioButton");
-                Assert.Equal("2", display.Query("MI1", "2"));
-                Choose(program, "Input4HDMI4RadioButton");
-                Assert.Equal("2", display.Query("MI4", "2"));
-                Choose(program, "InputSourceHDMI2RadioButton");
-                Assert.Equal("5", display.Query("INS", "5"));
-                Choose(program, "InputModeMultipleInputsRadioButton");
-                Assert.Equal("2", display.Query("INM", "2"));
+                Sets(program, display, "Input1HDMI1RadioButton", "MI1", "2");
+                Sets(program, display, "Input4HDMI4RadioButton", "MI4", "2");
+                Sets(program, display, "InputSourceHDMI2RadioButton", "INS", "5");
+                Sets(program, display, "InputModeMultipleInputsRadioButton", "INM", "2");
 
                 Choose(program, "Preset3SaveButton");
-                Choose(program, "Input1DP1RadioButton");
-                Assert.Equal("1", display.Query("MI1", "1"));
-                Choose(program, "Preset3RecallButton");
-                Assert.Equal("2", display.Query("MI1", "2"));
+                Sets(program, display, "Input1DP1RadioButton", "MI1", "1");
+                Sets(program, display, "Preset3RecallButton", "MI1", "2");
                 program.WaitUntil(() => program.Field<RadioButton>("Input1HDMI1RadioButton").Checked);
             }
         }
@@ -145,16 +146,11 @@ namespace Renveza.Tests
             using (var display = new StandIn())
             using (var program = Connected(display))
             {
-                Choose(program, "SplashScreenPortraitRadioButton");
-                Assert.Equal("2", display.Query("SPE", "2"));
-                Choose(program, "AutoPowerOffEnabledRadioButton");
-                Assert.Equal("1", display.Query("APE", "1"));
-                Enter(program, "AutoPowerOffNumericUpDown", 45);
-                Assert.Equal("45", display.Query("APT", "45"));
-                Choose(program, "StandbyModeFastStartupRadioButton");
-                Assert.Equal("1", display.Query("STB", "1"));
-                Choose(program, "AutoPowerOnEnabledRadioButton");
-                Assert.Equal("1", display.Query("APO", "1"));
+                Sets(program, display, "SplashScreenPortraitRadioButton", "SPE", "2");
+                Sets(program, display, "AutoPowerOffEnabledRadioButton", "APE", "1");
+                Enter(program, display, "AutoPowerOffNumericUpDown", "APT", 45);
+                Sets(program, display, "StandbyModeFastStartupRadioButton", "STB", "1");
+                Sets(program, display, "AutoPowerOnEnabledRadioButton", "APO", "1");
 
                 program.ShowTabOf("FactoryResetButton");
                 program.Begin(() => program.Field<Button>("FactoryResetButton").PerformClick());
@@ -174,20 +170,13 @@ namespace Renveza.Tests
             using (var display = new StandIn())
             using (var program = Connected(display))
             {
-                Choose(program, "Gamma25RadioButton");
-                Assert.Equal("4", display.Query("GMS", "4"));
-                Choose(program, "ColorTemp7500KRadioButton");
-                Assert.Equal("3", display.Query("CTS", "3"));
-                Enter(program, "ContrastNumericUpDown", 70);
-                Assert.Equal("70", display.Query("CON", "70"));
-                Enter(program, "BrightnessNumericUpDown", 30);
-                Assert.Equal("30", display.Query("BRT", "30"));
-                Choose(program, "ColorSpaceRGBPCRadioButton");
-                Assert.Equal("2", display.Query("CLS", "2"));
-                Choose(program, "EDIDType4K60RadioButton");
-                Assert.Equal("4", display.Query("EDT", "4"));
-                Choose(program, "HDMI3DFramePackingCheckBox");
-                Assert.Equal("1", display.Query("H3D", "1"));
+                Sets(program, display, "Gamma25RadioButton", "GMS", "4");
+                Sets(program, display, "ColorTemp7500KRadioButton", "CTS", "3");
+                Enter(program, display, "ContrastNumericUpDown", "CON", 70);
+                Enter(program, display, "BrightnessNumericUpDown", "BRT", 30);
+                Sets(program, display, "ColorSpaceRGBPCRadioButton", "CLS", "2");
+                Sets(program, display, "EDIDType4K60RadioButton", "EDT", "4");
+                Sets(program, display, "HDMI3DFramePackingCheckBox", "H3D", "1");
             }
         }
 
@@ -207,11 +196,9 @@ namespace Renveza.Tests
                 foreach (var box in boxes)
                 {
                     int value = program.Get(() => (int)program.Field<NumericUpDown>(box.Item1).Maximum) - 1;
-                    Enter(program, box.Item1, value);
-                    Assert.Equal(value.ToString(), display.Query(box.Item2, value.ToString()));
+                    Enter(program, display, box.Item1, box.Item2, value);
                 }
-                Choose(program, "LocalDimmingOnRadioButton");
-                Assert.Equal("1", display.Query("LDM", "1"));
+                Sets(program, display, "LocalDimmingOnRadioButton", "LDM", "1");
             }
         }
 
