@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using System.Threading;
 
 namespace DisplayStandIn
 {
@@ -179,7 +178,7 @@ namespace DisplayStandIn
             {
                 // Powering takes a moment, as on the display: Off -> Initializing -> On, On -> Powering Down -> Off.
                 values["STA"] = value == 1 ? 1 : 3;
-                new Thread(() => { Thread.Sleep(300); lock (sync) values["STA"] = value == 1 ? 2 : 0; }) { IsBackground = true }.Start();
+                Later(() => values["STA"] = value == 1 ? 2 : 0);
             }
             values[code] = value;
             return 0;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using System.Threading;
 
 namespace DisplayStandIn
 {
@@ -157,7 +156,7 @@ namespace DisplayStandIn
         {
             // Powering takes a moment, as on the device: Off -> Initializing -> On, On -> Powering Down -> Off.
             values["SYSSTATE"] = on ? "1" : "3";
-            new Thread(() => { Thread.Sleep(300); lock (sync) values["SYSSTATE"] = on ? "2" : "0"; }) { IsBackground = true }.Start();
+            Later(() => values["SYSSTATE"] = on ? "2" : "0");
         }
 
         private string File(string name, string[] args)

@@ -17,6 +17,12 @@ namespace DisplayStandIn
         /// <summary>Where the display prints what it received (firmware images).</summary>
         public Action<string> Log = Console.WriteLine;
 
+        /// <summary>Runs the action under the display's lock a moment later, as a display takes time to change state.</summary>
+        protected void Later(Action action)
+        {
+            new Thread(() => { Thread.Sleep(300); lock (sync) action(); }) { IsBackground = true }.Start();
+        }
+
         /// <summary>Creates the per-connection handler: it takes received bytes and returns the answer.</summary>
         public abstract Func<byte[], byte[]> NewConnection();
     }
