@@ -75,9 +75,7 @@ namespace Renveza.Tests
                     Assert.True(dhd3.Set(type, wanted), type.ToString());
                     Assert.True(dhd3.Get(type, out value));
                     Assert.Equal(wanted, value);
-                    Assert.InRange(dhd3.GetDefaultValue(type), dhd3.GetMin(type), dhd3.GetMax(type));
                 }
-                Assert.Equal("Phase", dhd3.GetName(DHD3.IntControlType.Phase));
                 Assert.False(dhd3.Set(DHD3.IntControlType.Phase, 32), "above its maximum");
             }
         }

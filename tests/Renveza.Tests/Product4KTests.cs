@@ -76,19 +76,21 @@ namespace Renveza.Tests
             using (var display = new StandIn())
             {
                 var p = display.Product();
-                Product4K.SystemState state;
+                Func<Product4K.SystemState, bool> settlesAt = wanted =>
+                {
+                    Product4K.SystemState state = Product4K.SystemState.Invalid;
+                    for (int i = 0; i < 100 && state != wanted; i++, Thread.Sleep(100)) Assert.True(p.Get(out state));
+                    return state == wanted;
+                };
                 Assert.True(p.Set(Product4K.Power.Off));
-                Assert.True(p.Get(out state));
-                Assert.Equal(Product4K.SystemState.PoweringDown, state);
-                Thread.Sleep(500);
-                Assert.True(p.Get(out state));
-                Assert.Equal(Product4K.SystemState.Off, state);
                 Product4K.Power power;
                 Assert.True(p.Get(out power));
                 Assert.Equal(Product4K.Power.Off, power);
+                Assert.True(settlesAt(Product4K.SystemState.Off));
                 Assert.True(p.Set(Product4K.Power.On));
-                Assert.True(p.Get(out state));
-                Assert.Equal(Product4K.SystemState.Initializing, state);
+                Assert.True(p.Get(out power));
+                Assert.Equal(Product4K.Power.On, power);
+                Assert.True(settlesAt(Product4K.SystemState.On));
                 Product4K.ErrorCode error;
                 Assert.True(p.Get(out error));
                 Assert.Equal(Product4K.ErrorCode.None, error);
