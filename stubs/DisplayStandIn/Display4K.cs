@@ -135,6 +135,7 @@ namespace DisplayStandIn
         {
             result = null;
             if (strings.TryGetValue(code, out result)) return 0;
+            if (code == "ICC") { result = (values["CLS"] == 4 ? 1 : values["CLS"]).ToString(); return 0; }
             if (!values.ContainsKey(code)) return 1;
             result = values[code].ToString();
             return 0;
