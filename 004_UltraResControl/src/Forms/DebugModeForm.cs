@@ -44,11 +44,6 @@ namespace UltraResControl
         private void SendButton_Click(object sender, EventArgs e)
         {
             string command = commandTextBox.Text.Trim();
-            if (command.Length == 0)
-            {
-                return;
-            }
-
             string response;
             Protocol.ErrorCode errorCode = protocol.SendCommandString(command, out response);
             outputTextBox.AppendText("> " + command + Environment.NewLine +

@@ -13,12 +13,12 @@ namespace Renveza.UpgradeFile
         /// </summary>
         public int DeviceID
         {
-            get { return info == null ? 0 : info.DeviceID; }
+            get { return info.DeviceID; }
         }
 
         public int BlocksLeft
         {
-            get { return info == null ? 0 : info.Records.Count - nextBlock; }
+            get { return info.Records.Count - nextBlock; }
         }
 
         public void LoadDeviceUpgradeInfo(DeviceUpgradeInfo info)
@@ -41,7 +41,7 @@ namespace Renveza.UpgradeFile
 
         public int GetPercentageComplete()
         {
-            if (info == null || info.Records.Count == 0)
+            if (info.Records.Count == 0)
             {
                 return 100;
             }

@@ -42,10 +42,6 @@ namespace Renveza.Streams
 		public StreamSetup(Form owner, StreamType streamTypes, bool autoDetect, bool selectDetected,
 			GetAutoDetectedSerialStreams getAutoDetectedSerialStreams)
 		{
-			if ((streamTypes & StreamType.Serial) == 0) {
-				throw new NotSupportedException("Only serial streams can be set up.");
-			}
-			
 			Owner = owner;
 			this.selectDetected = selectDetected;
 			this.getAutoDetectedSerialStreams = getAutoDetectedSerialStreams;
