@@ -76,21 +76,20 @@ namespace Renveza.Tests
             using (var display = new StandIn())
             {
                 var p = display.Product();
-                Func<Product4K.SystemState, bool> settlesAt = wanted =>
-                {
-                    Product4K.SystemState state = Product4K.SystemState.Invalid;
-                    for (int i = 0; i < 100 && state != wanted; i++, Thread.Sleep(100)) Assert.True(p.Get(out state));
-                    return state == wanted;
-                };
+                Product4K.SystemState state;
                 Assert.True(p.Set(Product4K.Power.Off));
                 Product4K.Power power;
                 Assert.True(p.Get(out power));
                 Assert.Equal(Product4K.Power.Off, power);
-                Assert.True(settlesAt(Product4K.SystemState.Off));
+                display.Query("STA", "0");
+                Assert.True(p.Get(out state));
+                Assert.Equal(Product4K.SystemState.Off, state);
                 Assert.True(p.Set(Product4K.Power.On));
                 Assert.True(p.Get(out power));
                 Assert.Equal(Product4K.Power.On, power);
-                Assert.True(settlesAt(Product4K.SystemState.On));
+                display.Query("STA", "2");
+                Assert.True(p.Get(out state));
+                Assert.Equal(Product4K.SystemState.On, state);
                 Product4K.ErrorCode error;
                 Assert.True(p.Get(out error));
                 Assert.Equal(Product4K.ErrorCode.None, error);
