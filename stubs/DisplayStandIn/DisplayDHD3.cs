@@ -41,9 +41,9 @@ namespace DisplayStandIn
         private static readonly Dictionary<string, int[]> intControls = new Dictionary<string, int[]>
         {
             { "BRIGHTNESS", new[] { -50, 50 } }, { "CONTRAST", new[] { -50, 50 } }, { "COLOR", new[] { -50, 50 } },
-            { "TINT", new[] { -50, 50 } }, { "SHARPNESS", new[] { -50, 50 } }, { "FILTER", new[] { -50, 50 } },
+            { "TINT", new[] { -50, 50 } }, { "SHARPNESS", new[] { -50, 50 } }, { "FILTER", new[] { 0, 10 } },
             { "IHPOS", new[] { -50, 50 } }, { "IVPOS", new[] { -50, 50 } }, { "IWIDTH", new[] { 0, 50 } },
-            { "IHEIGHT", new[] { 0, 20 } }, { "OVERSCAN", new[] { 0, 20 } }, { "PHASE", new[] { 0, 31 } },
+            { "IHEIGHT", new[] { 0, 20 } }, { "OVERSCAN", new[] { 0, 20 } }, { "TRACKING", new[] { -50, 50 } }, { "PHASE", new[] { 0, 31 } },
             { "OHPOS", new[] { -50, 50 } }, { "OVPOS", new[] { -50, 50 } }, { "OWIDTH", new[] { -50, 0 } },
             { "OHEIGHT", new[] { -50, 0 } }, { "OVERSCANMODE", new[] { 0, 1 } },
         };

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using DisplayStandIn;
 using Renveza.Products;
 using Renveza.Protocols;
@@ -76,6 +78,9 @@ namespace Renveza.Tests
                     Assert.True(dhd3.Get(type, out value));
                     Assert.Equal(wanted, value);
                 }
+                int noiseFilter; // not moved by the controls set after it
+                Assert.True(dhd3.Get(DHD3.IntControlType.NoiseFilter, out noiseFilter));
+                Assert.Equal(dhd3.GetMin(DHD3.IntControlType.NoiseFilter) + 1, noiseFilter);
                 Assert.False(dhd3.Set(DHD3.IntControlType.Phase, 32), "above its maximum");
             }
         }
@@ -94,8 +99,17 @@ namespace Renveza.Tests
                 Assert.True(dhd3.Get(DHD3.StringType.SerialNumber, out s));
                 Assert.True(dhd3.Get(DHD3.StringType.SoftwareVersions, out s));
                 double boot, firmware, micro;
-                Assert.True(DHD3.ParseSoftwareVersions(s, out boot, out firmware, out micro));
-                Assert.Equal(new[] { 1.02, 2.75, 3.05 }, new[] { boot, firmware, micro });
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.True(DHD3.ParseSoftwareVersions(s, out boot, out firmware, out micro));
+                    Assert.Equal(new[] { 1.02, 2.75, 3.05 }, new[] { boot, firmware, micro });
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
                 Assert.False(DHD3.ParseSoftwareVersions("Boot: x.y\r\nFirmware: 1.0\r\nMicro: 1.0", out boot, out firmware, out micro));
                 Assert.False(DHD3.ParseSoftwareVersions("Boot 1.0", out boot, out firmware, out micro));
             }
@@ -200,7 +214,7 @@ namespace Renveza.Tests
                 string response;
                 Assert.Equal(Protocol.ErrorCode.Failed, protocol.SendCommandString("BOGUS", out response));
                 ResponseReceivedEventArgs received = null;
-                var done = new System.Threading.ManualResetEvent(false);
+                var done = new ManualResetEvent(false);
                 protocol.ResponseReceivedEvent += (s, e) => { received = e; done.Set(); };
                 protocol.SendCommandString("MODEL?");
                 Assert.True(done.WaitOne(2000));

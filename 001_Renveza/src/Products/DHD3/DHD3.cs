@@ -278,7 +278,7 @@ namespace Renveza.Products
 			intControls.Add(IntControlType.Overscan, new IntControl("Overscan", SendCommand, 
 				"OVERSCAN", "OVERSCAN?", 0, 20, 0));
 			intControls.Add(IntControlType.Tracking, new IntControl("Tracking", SendCommand, 
-				"FILTER", "FILTER?", -50, 50, 0));
+				"TRACKING", "TRACKING?", -50, 50, 0));
 			intControls.Add(IntControlType.Phase, new IntControl("Phase", SendCommand, 
 				"PHASE", "PHASE?", 0, 31, 0));
 
@@ -1117,7 +1117,7 @@ namespace Renveza.Products
 					start += 2;
 					end--;
 					piece = versions.Substring(start, end - start + 1);
-					if (double.TryParse(piece, out bootVersion))
+					if (double.TryParse(piece, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out bootVersion))
 					{
 						// parse the firmware version
 						versions = versions.Substring(end + 3);
@@ -1128,7 +1128,7 @@ namespace Renveza.Products
 							start += 2;
 							end--;
 							piece = versions.Substring(start, end - start + 1);
-							if (double.TryParse(piece, out firmwareVersion))
+							if (double.TryParse(piece, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out firmwareVersion))
 							{
 								// parse the micro version
 								versions = versions.Substring(end + 3);
@@ -1139,7 +1139,7 @@ namespace Renveza.Products
 									start += 2;
 									end--;
 									piece = versions.Substring(start, end - start + 1);
-									if (double.TryParse(piece, out microVersion))
+									if (double.TryParse(piece, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out microVersion))
 									{
 										return true;
 									}
