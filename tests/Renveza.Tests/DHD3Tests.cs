@@ -213,6 +213,7 @@ namespace Renveza.Tests
                 var protocol = new RenvezaCommandProtocol(dhd3.Tcp(), 500);
                 string response;
                 Assert.Equal(Protocol.ErrorCode.Failed, protocol.SendCommandString("BOGUS", out response));
+                Assert.Equal(Protocol.ErrorCode.InvalidTimeout, new RenvezaCommandProtocol(protocol.Stream, 0).SendCommandString("MODEL?", out response));
                 ResponseReceivedEventArgs received = null;
                 var done = new ManualResetEvent(false);
                 protocol.ResponseReceivedEvent += (s, e) => { received = e; done.Set(); };

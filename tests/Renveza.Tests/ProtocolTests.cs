@@ -70,9 +70,29 @@ namespace Renveza.Tests
                 var fwu = new FirmwareUpgradeProtocol(stream, 300);
                 byte[] bytes;
                 Assert.Equal(Protocol.ErrorCode.TimedOutWaitingForResponse, fwu.SendCommandBytes(new byte[] { 0xAF, 0x05 }, out bytes));
+                Assert.Equal(Protocol.ErrorCode.InvalidTimeout, new CLIProtocol(stream, 0).SendCommandString("(MDL?)", out response));
+                Assert.Equal(Protocol.ErrorCode.InvalidTimeout, new FirmwareUpgradeProtocol(stream, 0).SendCommandBytes(new byte[] { 0xAF, 0x05 }, out bytes));
                 stream.Close();
                 Assert.Equal(Protocol.ErrorCode.StreamClosed, new CLIProtocol(stream, 300).SendCommandString("(MDL?)", out response));
             }
+        }
+
+        [Fact]
+        public void AFailedFirstSendIsReportedAndFreesTheProtocol()
+        {
+            SerialStream port;
+            using (var display = new StandIn())
+            {
+                port = new SerialStream(display.SerialLine());
+                port.Open();
+            } // the display is unplugged: its serial line is gone
+            foreach (Protocol protocol in new Protocol[] { new CLIProtocol(port, 300), new RenvezaCommandProtocol(port, 300) })
+            {
+                string response;
+                Assert.Equal(Protocol.ErrorCode.ErrorSendingCommand, protocol.SendCommandString("(MDL?)", out response));
+                Assert.Equal(Protocol.ErrorCode.ErrorSendingCommand, Raised(protocol, () => protocol.SendCommandString("(MDL?)")).Status);
+            }
+            port.Close();
         }
     }
 }

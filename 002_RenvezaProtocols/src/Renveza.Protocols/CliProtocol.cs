@@ -70,7 +70,7 @@ namespace Renveza.Protocols
             }
             catch
             {
-
+                errorCode = ErrorCode.Failed;
             }
             finally
             {
@@ -158,12 +158,12 @@ namespace Renveza.Protocols
         {
             ErrorCode sendCommandErrorCode = ErrorCode.Passed;
 
+            mutex.WaitOne();
+
             if (readTimeoutInMs <= 0)
             {
                 return ErrorCode.InvalidTimeout;
             }
-
-            mutex.WaitOne();
             
             if (!Stream.IsOpen)
             {
@@ -172,24 +172,25 @@ namespace Renveza.Protocols
 
             // Due to unknown baud configurations, we need to always send a seed command 
             //    to verify baud rate on first send
-            if (firstSendCommand)
-            {                
-                firstSendCommand = false;
-              
-                // Send seed command
-                Stream.WriteString("\r");                
-                Thread.Sleep(100);
-                Stream.FlushInputBuffer();
-            }
-            
-            responseString = string.Empty;            
-            Stream.DataReceivedEvent += new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
             try
             {
+                if (firstSendCommand)
+                {                
+                    firstSendCommand = false;
+              
+                    // Send seed command
+                    Stream.WriteString("\r");                
+                    Thread.Sleep(100);
+                    Stream.FlushInputBuffer();
+                }
+            
+                responseString = string.Empty;            
+                Stream.DataReceivedEvent += new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
                 Stream.WriteString(command + "\r");
             }
             catch
             {
+                Stream.DataReceivedEvent -= new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
                 sendCommandErrorCode = ErrorCode.ErrorSendingCommand;
             }
 
@@ -245,7 +246,7 @@ namespace Renveza.Protocols
                             responseString.Substring(1, startIndex - 1), 
                             out errorCodeFromResponse) && errorCodeFromResponse == 0)
                         {
-                            if (string.Equals(responseString.Substring(
+                            if (cliCommand.Command.Length >= 4 && string.Equals(responseString.Substring(
                                 startIndex + 1,
                                 3).ToUpper(), cliCommand.Command.Substring(1, 3).ToUpper()))
                             {

@@ -79,7 +79,7 @@ namespace Renveza.Protocols
             }
             catch
             {
-
+                errorCode = ErrorCode.Failed;
             }
             finally
             {
@@ -174,33 +174,34 @@ namespace Renveza.Protocols
         {
             ErrorCode sendCommandErrorCode = ErrorCode.Passed;
 
+            mutex.WaitOne();
+
             if (readTimeoutInMs <= 0)
             {
                 return ErrorCode.InvalidTimeout;
             }
-
-            mutex.WaitOne();
             
             if (!Stream.IsOpen)
             {
                 return ErrorCode.StreamClosed;
             }
 
-            if (firstSendCommand)
-            {                
-                firstSendCommand = false;
-                              
-                Stream.FlushInputBuffer();
-            }
-            
-            responseByteList.Clear();            
-            Stream.DataReceivedEvent += new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
             try
             {
+                if (firstSendCommand)
+                {                
+                    firstSendCommand = false;
+                              
+                    Stream.FlushInputBuffer();
+                }
+            
+                responseByteList.Clear();            
+                Stream.DataReceivedEvent += new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
                 Stream.Write(command);
             }
             catch
             {
+                Stream.DataReceivedEvent -= new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
                 sendCommandErrorCode = ErrorCode.ErrorSendingCommand;
             }
 

@@ -160,12 +160,12 @@ namespace Renveza.Protocols
         {
             ErrorCode sendCommandErrorCode = ErrorCode.Passed;
 
+            mutex.WaitOne();
+
             if (readTimeoutInMs <= 0)
             {
                 return ErrorCode.InvalidTimeout;
             }
-
-            mutex.WaitOne();
             
             if (!Stream.IsOpen)
             {
@@ -174,24 +174,25 @@ namespace Renveza.Protocols
 
             // Due to unknown baud configurations, we need to always send a seed command 
             //    to verify baud rate on first send
-            if (firstSendCommand)
-            {                
-                firstSendCommand = false;
-              
-                // Send seed command
-                Stream.WriteString("\r");                
-                Thread.Sleep(100);
-                Stream.FlushInputBuffer();
-            }
-            
-            responseString = string.Empty;            
-            Stream.DataReceivedEvent += new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
             try
             {
+                if (firstSendCommand)
+                {                
+                    firstSendCommand = false;
+              
+                    // Send seed command
+                    Stream.WriteString("\r");                
+                    Thread.Sleep(100);
+                    Stream.FlushInputBuffer();
+                }
+            
+                responseString = string.Empty;            
+                Stream.DataReceivedEvent += new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
                 Stream.WriteString(command + "\r");
             }
             catch
             {
+                Stream.DataReceivedEvent -= new EventHandler<Renveza.Streams.DataReceivedEventArgs>(Stream_DataReceivedEvent);
                 sendCommandErrorCode = ErrorCode.ErrorSendingCommand;
             }
 
