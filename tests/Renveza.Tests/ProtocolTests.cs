@@ -74,6 +74,9 @@ namespace Renveza.Tests
                 Assert.Equal(Protocol.ErrorCode.InvalidTimeout, new FirmwareUpgradeProtocol(stream, 0).SendCommandBytes(new byte[] { 0xAF, 0x05 }, out bytes));
                 stream.Close();
                 Assert.Equal(Protocol.ErrorCode.StreamClosed, new CLIProtocol(stream, 300).SendCommandString("(MDL?)", out response));
+                stream.Open();
+                Assert.Equal(Protocol.ErrorCode.Passed, cli.SendCommandString("(MDL?)", out response));
+                Assert.Equal("UltraRes 4K", response);
             }
         }
 

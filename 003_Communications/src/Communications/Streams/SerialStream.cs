@@ -172,6 +172,7 @@ namespace Renveza.Streams
 				}
 				catch {
 					// Port closed or failed.
+					FireDisconnectedEvent(new EventArgs());
 					return;
 				}
 				

@@ -43,6 +43,8 @@ namespace Renveza.Streams
 		public override void Open()
 		{
 			try {
+				tcpClient = new TcpClient();
+				exitThreadFlag = false;
 				tcpClient.Connect(hostname, port);
 				networkStream = tcpClient.GetStream();
 				networkStream.Flush();
@@ -91,8 +93,8 @@ namespace Renveza.Streams
 					throw new Exception("Read Thread failed to exit");
 				}
 			}
-			catch {
-				throw new Exception("Close Failed.");
+			catch (Exception e) {
+				throw new Exception("Close Failed.", e);
 			}
 		}
 
@@ -137,7 +139,9 @@ namespace Renveza.Streams
 			
 			try {
 				lock (networkStream) {
-					networkStream.Flush();
+					while (networkStream.DataAvailable) {
+						networkStream.ReadByte();
+					}
 				}
 			}
 			catch {
