@@ -2782,7 +2782,7 @@ namespace UltraResControl
             // ofdFirmwareUpgrade
             // 
             this.ofdFirmwareUpgrade.DefaultExt = "xml";
-            this.ofdFirmwareUpgrade.Filter = "\"XML files (*.xml)|*.xml|All files (*.*)|*.*\"";
+            this.ofdFirmwareUpgrade.Filter = "XML files (*.xml)|*.xml|All files (*.*)|*.*";
             // 
             // UpgradeBackgroundWorker
             // 

@@ -137,6 +137,17 @@ namespace Renveza.Tests
                 Sets(program, display, "Input1DP1RadioButton", "MI1", "1");
                 Sets(program, display, "Preset3RecallButton", "MI1", "2");
                 program.WaitUntil(() => program.Field<RadioButton>("Input1HDMI1RadioButton").Checked);
+
+                // a second setting while the first is still being sent follows it
+                program.Do(() =>
+                {
+                    program.Field<RadioButton>("InputSourceHDMI1RadioButton").Checked = true;
+                    program.Field<RadioButton>("Input2DP2RadioButton").Checked = true;
+                });
+                Assert.Equal("4", display.Query("INS", "4"));
+                Assert.Equal("1", display.Query("MI2", "1"));
+                program.WaitUntil(() => !program.Field<System.ComponentModel.BackgroundWorker>("SettingChangedBackgroundWorker").IsBusy);
+                Assert.True(program.Get(() => program.Field<RadioButton>("Input2DP2RadioButton").Checked));
             }
         }
 

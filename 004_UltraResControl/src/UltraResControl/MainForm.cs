@@ -29,6 +29,8 @@ namespace UltraResControl
         UpgradeProgressForm upgradeForm;
         PasswordForm passwordForm;
         bool ShowAdvancedDialog = false;
+        Queue<object> PendingSettings = new Queue<object>();
+        bool IsUpdatePending = false;
 
         int BacklightValue;
         bool IsBacklightValueAvailable = false;

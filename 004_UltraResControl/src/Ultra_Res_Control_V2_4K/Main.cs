@@ -81,7 +81,7 @@ namespace UltraResControl
       if (form != null)
       {
         CurrentChildForm = null;
-        form.Hide();
+        form.Close();
       }
     }
 
@@ -155,8 +155,14 @@ namespace UltraResControl
           }
           if (sentMessage)
           {
-            SettingChangedBackgroundWorker.RunWorkerAsync(control.Tag);
-
+            if (SettingChangedBackgroundWorker.IsBusy)
+            {
+              PendingSettings.Enqueue(control.Tag);
+            }
+            else
+            {
+              SettingChangedBackgroundWorker.RunWorkerAsync(control.Tag);
+            }
           }
         }
       }
@@ -278,8 +284,14 @@ namespace UltraResControl
 
     private void SettingChangedBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
-      if ((e.Result is bool) && ((bool)e.Result))
+      IsUpdatePending |= (e.Result is bool) && ((bool)e.Result);
+      if (PendingSettings.Count > 0)
       {
+        SettingChangedBackgroundWorker.RunWorkerAsync(PendingSettings.Dequeue());
+      }
+      else if (IsUpdatePending)
+      {
+        IsUpdatePending = false;
         Thread.Sleep(250);
         UpdateSettings();
       }
@@ -683,7 +695,7 @@ namespace UltraResControl
       UpdateElements();
 
       CurrentChildForm = null;
-      form.Hide();
+      form.Close();
     }
 
 
