@@ -9,5 +9,5 @@ stubs/start-display.sh "$@" &
 for _ in $(seq 100); do [ -e /dev/ttyUSB0 ] && break; sleep 0.1; done
 trap 'kill %1 2>/dev/null' EXIT
 export LD_PRELOAD=$PWD/stubs/bin/ptyshim.so
-exe=004_UltraResControl/bin/Debug/net48/UltraResControl.exe
+exe=UltraResControl/bin/Debug/net48/UltraResControl.exe
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi
