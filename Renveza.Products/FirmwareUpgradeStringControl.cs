@@ -2,20 +2,20 @@ namespace Renveza.Products
 {
     class FirmwareUpgradeStringControl : Control
     {
-        byte[] setCommand;
+        byte[] queryCommand;
 
-        internal FirmwareUpgradeStringControl(string name, SendBytesDelegate sendCommand, byte[] setCommand)
+        internal FirmwareUpgradeStringControl(string name, SendBytesDelegate sendCommand, byte[] queryCommand)
             : base(name, sendCommand)
         {
-            this.setCommand = (byte[])setCommand.Clone();
+            this.queryCommand = (byte[])queryCommand.Clone();
         }
-        internal FirmwareUpgradeStringControl(string name, SendBytesDelegate sendCommand, string setCommand)
+        internal FirmwareUpgradeStringControl(string name, SendBytesDelegate sendCommand, string queryCommand)
             : base(name, sendCommand)
         {
-            this.setCommand = new byte[setCommand.Length];
-            for (int i = 0; i < setCommand.Length; i++)
+            this.queryCommand = new byte[queryCommand.Length];
+            for (int i = 0; i < queryCommand.Length; i++)
             {
-                this.setCommand[i] = (byte)setCommand[i];
+                this.queryCommand[i] = (byte)queryCommand[i];
             }
         }
 
@@ -25,7 +25,7 @@ namespace Renveza.Products
             try
             {
                 byte[] replyBytes;
-                if (SendBytes(setCommand, out replyBytes))
+                if (SendBytes(queryCommand, out replyBytes))
                 {
                     foreach (var c in replyBytes)
                     {

@@ -416,8 +416,8 @@ namespace Renveza.Products
 
             // Firmware Upgrade Strings
             firmwareUpgradeStringControls = new Dictionary<FirmwareUpgradeStringType, FirmwareUpgradeStringControl>();
-            bytes[0] = (byte)0xAF;
-            bytes[1] = (byte)0x05;
+            bytes[0] = 0xAF;
+            bytes[1] = 0x05;
             firmwareUpgradeStringControls.Add(FirmwareUpgradeStringType.Model, new FirmwareUpgradeStringControl("Model", SendFirmwareUpgradeCommand, bytes)); 
             
             // Actions
@@ -435,19 +435,19 @@ namespace Renveza.Products
             // Firmware Upgrade Action Controls
             firmwareUpgradeActionControls = new Dictionary<Devices, FirmwareUpgradeActionControl>();
             bytes[0] = (byte)'Z';
-            bytes[1] = (byte)0x01;
+            bytes[1] = 0x01;
             firmwareUpgradeActionControls.Add(Devices.Microcontroller, new FirmwareUpgradeActionControl("Micro Upgrade", SendFirmwareUpgradeCommand, bytes));
             bytes[0] = (byte)'Z';
-            bytes[1] = (byte)0x02;
+            bytes[1] = 0x02;
             firmwareUpgradeActionControls.Add(Devices.FPGA1, new FirmwareUpgradeActionControl("FPGA #1 Upgrade", SendFirmwareUpgradeCommand, bytes));
             bytes[0] = (byte)'Z';
-            bytes[1] = (byte)0x03;
+            bytes[1] = 0x03;
             firmwareUpgradeActionControls.Add(Devices.FPGA2, new FirmwareUpgradeActionControl("FPGA #2 Upgrade", SendFirmwareUpgradeCommand, bytes));
             bytes[0] = (byte)'Z';
-            bytes[1] = (byte)0x04;
+            bytes[1] = 0x04;
             firmwareUpgradeActionControls.Add(Devices.FPGA3, new FirmwareUpgradeActionControl("FPGA #3 Upgrade", SendFirmwareUpgradeCommand, bytes));
             bytes[0] = (byte)'Z';
-            bytes[1] = (byte)0x05;
+            bytes[1] = 0x05;
             firmwareUpgradeActionControls.Add(Devices.FPGA4, new FirmwareUpgradeActionControl("FPGA #4 Upgrade", SendFirmwareUpgradeCommand, bytes));
         }
 
@@ -460,7 +460,7 @@ namespace Renveza.Products
             IsFirmwareUpgradeModeActive = true; // First attempt to tell if projector is in firmware mode. 
 
             byte[] bytes = new byte[2];
-            bytes[0] = (byte)0xAF;
+            bytes[0] = 0xAF;
             bytes[1] = 0x05;
 
             if (SendFirmwareUpgradeData(bytes) == true) // If command succeeds, projecotr is in upgrade mode
@@ -478,8 +478,7 @@ namespace Renveza.Products
             {
                 try
                 {
-                    Protocol.ErrorCode error = protocol.SendCommandString(command, out response);
-                    return (error == Protocol.ErrorCode.Passed) ? true : false;
+                    return protocol.SendCommandString(command, out response) == Protocol.ErrorCode.Passed;
                 }
                 catch { }
             }
@@ -494,8 +493,7 @@ namespace Renveza.Products
             {
                 try
                 {
-                    Protocol.ErrorCode error = fwuProtocol.SendCommandBytes(command, out response);
-                    return (error == Protocol.ErrorCode.Passed) ? true : false;
+                    return fwuProtocol.SendCommandBytes(command, out response) == Protocol.ErrorCode.Passed;
                 }
                 catch { }
             }
@@ -1004,7 +1002,7 @@ namespace Renveza.Products
 
         public void EndCurrentUpgrade()
         {
-            SendFirmwareUpgradeData(new byte[] { (byte)':', 0x00, 0x00, 0x00, 0x01, (byte)0xff });
+            SendFirmwareUpgradeData(new byte[] { (byte)':', 0x00, 0x00, 0x00, 0x01, 0xff });
         }
     }
 }

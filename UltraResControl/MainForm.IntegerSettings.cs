@@ -56,7 +56,7 @@ namespace UltraResControl
         {
             if (AllowSettingChangedMessages)
             {
-                ContrastNumericUpDown.Value = (decimal)ContrastTrackBar.Value;
+                ContrastNumericUpDown.Value = ContrastTrackBar.Value;
                 UpdateIntegerValue(Renveza.Products.Product4K.IntControlType.Contrast, ContrastTrackBar.Value);
             }
         }
@@ -73,7 +73,7 @@ namespace UltraResControl
         {
             if (AllowSettingChangedMessages)
             {
-                BrightnessNumericUpDown.Value = (decimal)BrightnessTrackBar.Value;
+                BrightnessNumericUpDown.Value = BrightnessTrackBar.Value;
                 UpdateIntegerValue(Renveza.Products.Product4K.IntControlType.Brightness, BrightnessTrackBar.Value);
             }
         }
